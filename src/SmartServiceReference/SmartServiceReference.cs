@@ -124,4 +124,30 @@ namespace erProxyTester.SmartServiceReference {
             return base.Channel.CheckStatusAsync();
         }
     }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class SubmitRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://er.taltatec.net/")]
+        public SubmitterSoapHeader SubmitterSoapHeader;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://er.taltatec.net/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://er.taltatec.net/")]
+        public string requestXml;
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class SubmitResponse {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="http://er.taltatec.net/")]
+        public SubmitterSoapHeader SubmitterSoapHeader;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://er.taltatec.net/", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://er.taltatec.net/")]
+        public string SubmitResult;
+    }
 }
