@@ -51,15 +51,15 @@ namespace erProxyTester.Tests
             var exe = Path.Combine(BinFolder, "erProxyTester.exe");
             if (keysAndValues.Length > 0)
             {
-                var programFolder = NewFolder();
-                File.Copy(exe, Path.Combine(programFolder, "erProxyTester.exe"));
+                var copy = Path.Combine(NewFolder(), "erProxyTester.exe");
+                File.Copy(exe, copy);
                 var config = new XmlDocument();
                 config.Load(exe + ".config");
                 for (var i = 0; i < keysAndValues.Length; i += 2)
                     ((XmlElement)config.SelectSingleNode("/configuration/appSettings/add[@key='" + keysAndValues[i] + "']"))
                         .SetAttribute("value", keysAndValues[i + 1]);
-                exe = Path.Combine(programFolder, "erProxyTester.exe");
-                config.Save(exe + ".config");
+                config.Save(copy + ".config");
+                exe = copy;
             }
             var process = Start(exe, "", workFolder);
             var output = process.StandardOutput.ReadToEndAsync();
