@@ -28,8 +28,9 @@ namespace erProxyTester
                     // Decoding the bytes as an image is only used to count the pages. Data that is
                     // not an image throws before anything is written, which leaves an empty .tiff
                     // behind because the file was already created.
-                    Image image = Image.FromStream(ms);
-                    int pageCount = image.GetFrameCount(FrameDimension.Page);
+                    int pageCount;
+                    using (Image image = Image.FromStream(ms))
+                        pageCount = image.GetFrameCount(FrameDimension.Page);
 
                     fs.Write(bytes, 0, bytes.Length);
                     Console.WriteLine("Saving image {0} , page count is {1}.", filename, pageCount);
@@ -88,7 +89,7 @@ namespace erProxyTester
             return 0;
         }
 
-        private static void TestGetPackage(IProxyAdapter adapter, IList<string> accountInfo, string payload)
+        private static bool TestGetPackage(IProxyAdapter adapter, IList<string> accountInfo, string payload)
         {
             try
             {
@@ -146,14 +147,17 @@ namespace erProxyTester
                             retrievedFolder);
                     }
                     // Deleting the source payload is what lets the retrieve loop in Main end. The
-                    // loop keeps going until no *.xml files remain under the account folders, so a
-                    // package whose status never settles keeps the loop polling forever.
+                    // loop keeps going until no *.xml files remain under the account folders but
+                    // those whose retrieval failed, so a package whose status never settles keeps
+                    // the loop polling forever.
                     fileInfo.Delete();
                 }
+                return true;
             }
             catch (Exception e)
             {
                 Console.WriteLine("Failed: {0}", e.Message);
+                return false;
             }
         }
 
@@ -234,14 +238,16 @@ namespace erProxyTester
             else
             {
                 var packageCount = payloads.Keys.Sum(rep => payloads[rep].Count());
+                // A payload whose retrieval failed keeps its file but is not polled again.
+                var failedPayloads = new HashSet<string>();
                 while (packageCount != 0)
                 {
                     foreach (var rep in payloads.Keys)
                     {
                         var account = rep.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
-                        foreach (var payload in payloads[rep])
+                        foreach (var payload in payloads[rep].Except(failedPayloads))
                         {
-                            TestGetPackage(priaAdatper, account, payload);
+                            if (!TestGetPackage(priaAdatper, account, payload)) failedPayloads.Add(payload);
                             // Each package check is followed by a five-second pause, so one pass
                             // over n packages takes at least 5n seconds. For example, 12 pending
                             // packages mean at least a minute between status checks of the same
@@ -254,7 +260,7 @@ namespace erProxyTester
                             // dictionary it started with. The next pass of the while loop then
                             // works from the new one.
                             payloads = GetPayloads();
-                            packageCount = payloads.Keys.Sum(folderName => payloads[folderName].Count());
+                            packageCount = payloads.Keys.Sum(folderName => payloads[folderName].Except(failedPayloads).Count());
                         }
                     }
                 }

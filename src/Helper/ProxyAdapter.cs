@@ -55,13 +55,16 @@ namespace erProxyTester.Helper
             // that image slot left blank rather than failing.
             if (string.IsNullOrEmpty(fileName) || !File.Exists(fileName))
                 return string.Empty;
-            var stream = new
+            byte[] bytes;
+            using (var stream = new
                 FileStream(fileName, FileMode.Open,
-                           FileAccess.Read);
-            var bytes = new byte[stream.Length];
-            // Read is called once and its return value is not checked, so the bytes array is only
-            // fully filled if the stream delivers the whole file in that single call.
-            stream.Read(bytes, 0, Convert.ToInt32(stream.Length));
+                           FileAccess.Read))
+            {
+                bytes = new byte[stream.Length];
+                // Read is called once and its return value is not checked, so the bytes array is only
+                // fully filled if the stream delivers the whole file in that single call.
+                stream.Read(bytes, 0, Convert.ToInt32(stream.Length));
+            }
 
             // InsertLineBreaks wraps the base64 text every 76 characters, so each embedded image
             // spans several lines inside the XML.
@@ -84,6 +87,7 @@ namespace erProxyTester.Helper
                 var client = new PriaProxySoapClient();
                 client.Endpoint.Address = new EndpointAddress(ProxyURL);
                 var result = client.RetrieveRecordedPackage(login, password, packageId);
+                client.Close();
                 return result;
             }
             catch (Exception exception)
@@ -101,6 +105,7 @@ namespace erProxyTester.Helper
                 var client = new PriaProxySoapClient();
                 client.Endpoint.Address = new EndpointAddress(ProxyURL);
                 var result = client.GetStatus(login, password, packageId);
+                client.Close();
                 return result;
             }
             catch (Exception exception)
@@ -127,6 +132,7 @@ namespace erProxyTester.Helper
                 client.Endpoint.Address = new EndpointAddress(ProxyURL);
 
                 var result = client.SubmitPackage(login, password, packageId, request);
+                client.Close();
                 return result;
             }
             catch (Exception exception)
@@ -151,6 +157,7 @@ namespace erProxyTester.Helper
                 client.Endpoint.Address = new EndpointAddress(endpointUrl);
                 
                 var result = client.Retrieve();
+                client.Close();
                 return result;
             }
             catch (Exception exception)
@@ -169,6 +176,7 @@ namespace erProxyTester.Helper
                 client.Endpoint.Address = new EndpointAddress(endpointUrl);
                 
                 var result = client.CheckStatus();
+                client.Close();
                 return result;
             }
             catch (Exception exception)
@@ -199,6 +207,7 @@ namespace erProxyTester.Helper
                 // header.
                 var header = new SubmitterSoapHeader() { Password = "SUBMITTER_PASSWORD" };
                 var result = client.Submit(ref header, request);
+                client.Close();
                 return result;
             }
             catch (Exception exception)

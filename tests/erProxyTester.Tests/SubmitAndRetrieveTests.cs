@@ -16,7 +16,7 @@ namespace erProxyTester.Tests
         }
 
         [Fact]
-        public void Run_SubmitsAndRetrievesRecordedAndRejectedPackages_AndDeletesTheirPayloads()
+        public void Run_SubmitsAndRetrievesRecordedAndRejectedPackages_DeletesTheirPayloads_AndKeepsAFailedOne()
         {
             using (var stub = new Stub())
             {
@@ -24,6 +24,7 @@ namespace erProxyTester.Tests
                 var image = Harness.MakeTiff(Path.Combine(work, "embfile.tif"));
                 var account = WritePackage(work, "user-secret", "recorded.xml", RecordedPackage);
                 WritePackage(work, "user-secret", "rejected.xml", "<PACKAGE><PRIA_DOCUMENT /></PACKAGE>");
+                var failed = WritePackage(work, "nopassword", "failed.xml", RecordedPackage);
 
                 var output = Harness.RunProgram(work, "ProxyURL", stub.Url);
 
@@ -35,6 +36,7 @@ namespace erProxyTester.Tests
                 Assert.True(File.Exists(Path.Combine(account, "Retrieved", "rejected", "rejected.xml")));
                 Assert.False(File.Exists(Path.Combine(account, "Retrieved", "rejected", "0.tiff")));
                 Assert.Empty(Directory.GetFiles(account, "*.xml"));
+                Assert.True(File.Exists(Path.Combine(failed, "failed.xml")));
                 Assert.Contains("The End.", output);
             }
         }
