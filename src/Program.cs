@@ -105,7 +105,7 @@ namespace erProxyTester
                     Console.WriteLine();
                     Console.WriteLine("Retrieving {0}:{1}", accountInfo[0], packageId);
                     Console.WriteLine("Connecting to {0}", ProxyUrl);
-                    var retrievedPackage = adapter.GePackage(accountInfo[0], accountInfo[1], packageId);
+                    var retrievedPackage = adapter.GetPackage(accountInfo[0], accountInfo[1], packageId);
 
                     if (fileInfo.Directory != null)
                     {

@@ -10,7 +10,7 @@ namespace erProxyTester.Helper
     public interface IProxyAdapter
     {
         IProxyAdapter ForUrl(string url);
-        string GePackage(string login, string password, string packageId);
+        string GetPackage(string login, string password, string packageId);
         string CheckPackageStatus(string login, string password, string packageId);
         string SendPackage(string path, string login, string password, string packageId);
     }
@@ -34,7 +34,7 @@ namespace erProxyTester.Helper
             return this;
         }
 
-        public virtual string GePackage(string login, string password, string packageId)
+        public virtual string GetPackage(string login, string password, string packageId)
         {
             throw new NotSupportedException();
         }
@@ -78,7 +78,7 @@ namespace erProxyTester.Helper
         {
         }
 
-        public override string GePackage(string login, string password, string packageId)
+        public override string GetPackage(string login, string password, string packageId)
         {
             try
             {
@@ -148,7 +148,7 @@ namespace erProxyTester.Helper
         {
         }
 
-        public override string GePackage(string login, string password, string packageId)
+        public override string GetPackage(string login, string password, string packageId)
         {
             try
             {

@@ -23,7 +23,7 @@ namespace erProxyTester.Tests
                 Assert.Equal("Package smart1 was received", adapter.SendPackage("Payload_Smart.xml", "user", "secret", "smart1"));
                 Assert.Equal("Recorded", adapter.CheckPackageStatus("user", "secret", "smart1"));
                 Assert.Contains(Convert.ToBase64String(image),
-                    Regex.Replace(adapter.GePackage("user", "secret", "smart1"), @"\s", ""));
+                    Regex.Replace(adapter.GetPackage("user", "secret", "smart1"), @"\s", ""));
             }
         }
     }
