@@ -188,7 +188,7 @@ namespace erProxyTester
             Console.WriteLine("Can Retrieve Package: {0}", canRetrievePayloads ? "Yes" : "No");
 
             IProxyAdapter smartAdapter = new SmartProxyAdapter(ProxyUrl);
-            IProxyAdapter priaAdatper = new PriaProxyAdapter(ProxyUrl);
+            IProxyAdapter priaAdapter = new PriaProxyAdapter(ProxyUrl);
 
             Console.WriteLine();
             Console.WriteLine("Loading packages.");
@@ -225,7 +225,7 @@ namespace erProxyTester
                     var account = rep.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (var payload in payloads[rep])
                     {
-                        TestSubmit(priaAdatper, account, payload);
+                        TestSubmit(priaAdapter, account, payload);
                     }
                 }
             }
@@ -247,7 +247,7 @@ namespace erProxyTester
                         var account = rep.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries);
                         foreach (var payload in payloads[rep].Except(failedPayloads))
                         {
-                            if (!TestGetPackage(priaAdatper, account, payload)) failedPayloads.Add(payload);
+                            if (!TestGetPackage(priaAdapter, account, payload)) failedPayloads.Add(payload);
                             // Each package check is followed by a five-second pause, so one pass
                             // over n packages takes at least 5n seconds. For example, 12 pending
                             // packages mean at least a minute between status checks of the same
