@@ -134,12 +134,11 @@ namespace erProxyTester
                         if (embedDocument != null)
                             foreach (XmlNode docNode in embedDocument)
                             {
-                                var innerText = docNode.InnerText;
                                 // Images are numbered from 0 in document order, so a package with
                                 // three embedded documents produces 0.tiff, 1.tiff and 2.tiff.
                                 // Files from an earlier retrieval of the same package are
                                 // overwritten.
-                                SaveImages(innerText, retrievedFolder, docSeqNum++);
+                                SaveImages(docNode.InnerText, retrievedFolder, docSeqNum++);
                             }
 
                         Console.WriteLine();
